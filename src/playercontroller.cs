@@ -20,9 +20,11 @@ public class playercontroller : MonoBehaviour {
 		// zero.
 		GetComponent<Rigidbody2D>().velocity = new Vector2(movex * Speed, movey * Speed);
 
-		// Stored for ChangeAnimation, which reads it in the same step to pick idle.
+		// Stored for ChangeAnimation, which reads it each frame to pick idle.
 		speed = GetComponent<Rigidbody2D>().velocity.magnitude;
+	}
 
+	void Update () {//each frame, as a key's one frame down may fall where no physics step runs
 		ChangeAnimation ();
 	}
 

@@ -54,8 +54,13 @@ public class ScriptTests {
 		foreach (var (keys, state) in frames) {
 			Input.Hold (keys);
 			Send ("FixedUpdate", player);
+			Send ("Update", player);
 			Assert.Equal (state, anim.state);
 		}
+		// A frame with no physics step: the key that goes down in it still starts its walk.
+		Input.Hold (KeyCode.D);
+		Send ("Update", player);
+		Assert.Equal ("walkright", anim.state);
 	}
 
 	[Fact]
